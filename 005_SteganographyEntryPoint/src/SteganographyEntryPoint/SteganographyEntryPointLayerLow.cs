@@ -1,0 +1,6 @@
+using Peldador.TransApplet.Steganography;
+
+namespace Peldador.TransApplet.Steganography {
+    class SteganographyEntryPointLayerLow : SteganographyEntryPointLayerData {
+    }
+}
