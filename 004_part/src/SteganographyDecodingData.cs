@@ -137,7 +137,7 @@ namespace Peldador.TransApplet.Steganography
             {
                 int thisLength = 32 + myArrLength * 16;
                 int imageLength = bCypherImage.Width * bCypherImage.Height * 3;
-                if (thisLength > imageLength)
+                if (myArrLength < 0 || myArrLength > imageLength || thisLength > imageLength)
                 {
                     message = " Invalid image!";
                     return false;

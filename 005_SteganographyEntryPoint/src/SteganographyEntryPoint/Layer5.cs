@@ -19,13 +19,13 @@ namespace Peldador.TransApplet.Steganography {
 
 	internal bool setPlainImage5(String plainText) {
 	    try {
-		myObj.setPlainImage(plainText);
+		bool result = myObj.setPlainImage(plainText);
 		message = myObj.getErrorMessage();
+		return result;
 	    } catch (Exception e) {
 		message = e.ToString();
 		return false;
 	    }
-	    return true;
 	}
 
 	public bool setData5(SteganographyEncryptionDataStructure steganographyEncryptionDataStructure) {
@@ -42,13 +42,13 @@ namespace Peldador.TransApplet.Steganography {
 
 	internal bool setPlainImage5(Bitmap plainImage) {
 	    try {
-		myObj.setPlainImage(plainImage);
+		bool result = myObj.setPlainImage(plainImage);
 		message = myObj.getErrorMessage();
+		return result;
 	    } catch (Exception e) {
 		message = e.ToString();
 		return false;
 	    }
-	    return true;
 	}
 
 	public Bitmap getCypherImage5() {
@@ -68,13 +68,13 @@ namespace Peldador.TransApplet.Steganography {
 
 	public bool setCypherImage5(Bitmap cipherImage) {
 	    try {
-		myObj2.setCypherImage(cipherImage);
+		bool result = myObj2.setCypherImage(cipherImage);
 		message = myObj2.getErrorMessage();
+		return result;
 	    } catch (Exception e) {
 		message = e.ToString();
 		return false;
 	    }
-	    return true;
 	}
 
 	public SteganographyEncryptionDataStructure getData5() {

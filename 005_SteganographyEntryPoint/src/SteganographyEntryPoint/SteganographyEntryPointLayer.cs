@@ -26,7 +26,9 @@ namespace Peldador.TransApplet.Steganography {
 	}
 
 	internal String getPlainText2() {
-	    return layer2.getPlainText2();
+	    String strTemp = layer2.getPlainText2();
+	    message = layer2.getMessage();
+	    return strTemp;
 	}
 
 	internal bool setCipherText3(String cipherText) {
