@@ -103,7 +103,7 @@ namespace Peldador.TransApplet.Steganography.Tests
                         Color p = plain.GetPixel(x, y), c = cypher.GetPixel(x, y);
                         int[] pc = { p.R, p.G, p.B }, cc = { c.R, c.G, c.B };
                         for (int i = 0; i < 3; i++, n++)
-                            Assert.Equal(n < all.Length ? (pc[i] & ~1) | all[n] : pc[i], cc[i]);
+                            Assert.Equal(n < all.Length ? (pc[i] & ~1) + all[n] : pc[i], cc[i]);
                     }
             }
             File.Delete(plainFile);

@@ -96,7 +96,7 @@ namespace Peldador.TransApplet.Steganography
                         int[] rgb = new int[] { pixel.R, pixel.G, pixel.B };
                         for (int i = 0; i < 3 && myArrLength < thisLength; i++)
                         {
-                            rgb[i] = (rgb[i] & ~1) | bits[myArrLength];
+                            rgb[i] = (rgb[i] & ~1) + bits[myArrLength];
                             myArrLength++;
                         }
                         bCypherImage.SetPixel(x, y, Color.FromArgb(pixel.A, rgb[0], rgb[1], rgb[2]));
