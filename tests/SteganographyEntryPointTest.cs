@@ -52,6 +52,11 @@ namespace Peldador.TransApplet.Steganography.Tests
             Assert.True(other.setCipherText2(e.getCipherText2()));
             Assert.Equal(text, other.getPlainText2());
 
+            // a generator that makes a new list after grabbing the precomputed one
+            CryptoGenerator generator = new CryptoGenerator();
+            generator.grab64KList();
+            generator.generate64KList();
+
             // encrypted in an earlier run
             other.setCipherText2("\u08c6\u0f17\u07b0\u0dce\u1980\u031c\u1980\u1a84\u0532\u045f\u2f1d\u22c9");
             Assert.Equal("Köln ✓", other.getPlainText2());

@@ -82,7 +82,7 @@ namespace Peldador.TransApplet.Steganography
         {
             try
             {
-                list64K = Generate64KList.a;
+                list64K = (int[])Generate64KList.a.Clone();
                 return true;
             }
             catch (Exception)
