@@ -82,7 +82,7 @@ namespace Peldador.TransApplet.Steganography
         {
             try
             {
-                list64K = (int[])Generate64KList.a.Clone();
+                list64K = (int[])Generate64KList.list64K.Clone();
                 return true;
             }
             catch (Exception)

@@ -10,19 +10,19 @@ namespace Peldador.TransApplet.Steganography
     {
         private const int seed = 64;
 
-        public static readonly int[] a = generate();
+        public static readonly int[] list64K = generate();
 
         private static int[] generate()
         {
             Random rnd = new Random(seed);
-            int[] list64K = new int[65536];
+            int[] list = new int[65536];
 
-            for (int i = 0; i < list64K.Length; i++)
+            for (int i = 0; i < list.Length; i++)
             {
-                list64K[i] = rnd.Next(256);
+                list[i] = rnd.Next(256);
             }
 
-            return list64K;
+            return list;
         }
     }
 }

@@ -4,9 +4,9 @@ using Peldador.TransApplet.Steganography;
 
 namespace Peldador.TransApplet.Steganography {
     class Layer5 {
-        private SteganographyEncodingImage myObj = new SteganographyEncodingImage();
+        private SteganographyEncodingImage steganographyEncodingImage = new SteganographyEncodingImage();
 	private SteganographyEncryptionDataStructure data1 = new SteganographyEncryptionDataStructure();
-	private SteganographyDecodingData myObj2 = new SteganographyDecodingData();
+	private SteganographyDecodingData steganographyDecodingData = new SteganographyDecodingData();
 
 	private string message = "";
 
@@ -19,8 +19,8 @@ namespace Peldador.TransApplet.Steganography {
 
 	internal bool setPlainImage5(String plainText) {
 	    try {
-		bool result = myObj.setPlainImage(plainText);
-		message = myObj.getErrorMessage();
+		bool result = steganographyEncodingImage.setPlainImage(plainText);
+		message = steganographyEncodingImage.getErrorMessage();
 		return result;
 	    } catch (Exception e) {
 		message = e.ToString();
@@ -31,19 +31,19 @@ namespace Peldador.TransApplet.Steganography {
 	public bool setData5(SteganographyEncryptionDataStructure steganographyEncryptionDataStructure) {
 	    try {
 		data1 = steganographyEncryptionDataStructure;
-		bool flag = myObj.setData(data1);
-		message = myObj.getErrorMessage();
+		bool flag = steganographyEncodingImage.setData(data1);
+		message = steganographyEncodingImage.getErrorMessage();
 		return flag;
-	    } catch (Exception eee) {
-		message = eee.ToString();
+	    } catch (Exception e) {
+		message = e.ToString();
 		return false;
 	    }
 	}
 
 	internal bool setPlainImage5(Bitmap plainImage) {
 	    try {
-		bool result = myObj.setPlainImage(plainImage);
-		message = myObj.getErrorMessage();
+		bool result = steganographyEncodingImage.setPlainImage(plainImage);
+		message = steganographyEncodingImage.getErrorMessage();
 		return result;
 	    } catch (Exception e) {
 		message = e.ToString();
@@ -52,24 +52,24 @@ namespace Peldador.TransApplet.Steganography {
 	}
 
 	public Bitmap getCypherImage5() {
-	    return myObj.getCypherImage();
+	    return steganographyEncodingImage.getCypherImage();
 	}
 
 	public bool setCypherImage5(String cipherImage) {
 	    try {
-		bool result = myObj2.setCypherImage(cipherImage);
-		message = myObj2.getErrorMessage();
+		bool result = steganographyDecodingData.setCypherImage(cipherImage);
+		message = steganographyDecodingData.getErrorMessage();
 		return result;
-	    } catch (Exception eee) {
-		message = eee.ToString();
+	    } catch (Exception e) {
+		message = e.ToString();
 		return false;
 	    }
 	}
 
 	public bool setCypherImage5(Bitmap cipherImage) {
 	    try {
-		bool result = myObj2.setCypherImage(cipherImage);
-		message = myObj2.getErrorMessage();
+		bool result = steganographyDecodingData.setCypherImage(cipherImage);
+		message = steganographyDecodingData.getErrorMessage();
 		return result;
 	    } catch (Exception e) {
 		message = e.ToString();
@@ -79,10 +79,10 @@ namespace Peldador.TransApplet.Steganography {
 
 	public SteganographyEncryptionDataStructure getData5() {
 	    try {
-		message = myObj2.getErrorMessage();
-		return myObj2.getData();
-	    } catch (Exception ee) {
-		message = ee.ToString();
+		message = steganographyDecodingData.getErrorMessage();
+		return steganographyDecodingData.getData();
+	    } catch (Exception e) {
+		message = e.ToString();
 		return null;
 	    }
 	}
