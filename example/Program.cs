@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Peldador.TransApplet.Steganography;
 
 namespace Peldador.TransApplet.Steganography.Example
 {

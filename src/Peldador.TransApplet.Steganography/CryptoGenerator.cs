@@ -33,7 +33,7 @@ namespace Peldador.TransApplet.Steganography
 
             for (int q = 0; q < initialEscape; q++)
             {
-                int roller = rnd.Next(256);
+                rnd.Next(256);
             }
 
             for (int i = 0; i < list64K.Length; i++)
@@ -57,8 +57,6 @@ namespace Peldador.TransApplet.Steganography
         {
             try
             {
-                int circle = 256 * level;
-
                 for (int i = 0; i < list64K.Length; i++)
                 {
                     int indexNo = rnd.Next(256);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Peldador.TransApplet.Steganography
 {
@@ -21,29 +20,25 @@ namespace Peldador.TransApplet.Steganography
 
         public char charEncryptionTest(char c)
         {
-            return (char)((int)c + shift);
+            return (char)(c + shift);
         }
 
         public char charDecryptionTest(char c)
         {
-            return (char)((int)c - shift);
+            return (char)(c - shift);
         }
 
 
         public char charEncryption(char c)
         {
-            int index = (int)c;
-            List<int> list = cryptoGenerator.list256[index];
+            List<int> list = cryptoGenerator.list256[c];
             int grabindex = rnd.Next(list.Count); 
-            int ee = list[grabindex];
-            return (char)ee;
+            return (char)list[grabindex];
         }
 
         public char charDecryption(char c)
         {
-            int index = (int)c;
-            int e = cryptoGenerator.list64K[index];
-            return (char)e;
+            return (char)cryptoGenerator.list64K[c];
         }
     }
 }

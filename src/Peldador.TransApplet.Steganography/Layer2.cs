@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Peldador.TransApplet.Steganography;
 
 namespace Peldador.TransApplet.Steganography {
     class Layer2 {
@@ -21,7 +20,7 @@ namespace Peldador.TransApplet.Steganography {
 		char[] cArray1 = plainText.ToCharArray();
 		StringBuilder strBuilder = new StringBuilder();
 		for (int i = 0; i < cArray1.Length; i++) {
-		    int intTemp = (int) cArray1[i];
+		    int intTemp = cArray1[i];
 		    int intTemp1 = intTemp / 256;
 		    int intTemp2 = intTemp % 256;
 		    strBuilder.Append(cryptorObject.charEncryption((char) intTemp1));

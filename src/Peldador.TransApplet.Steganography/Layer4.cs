@@ -1,5 +1,3 @@
-using Peldador.TransApplet.Steganography;
-
 namespace Peldador.TransApplet.Steganography {
     class Layer4 {
 	private SteganographyDataStructure steganographyDataStructure = new SteganographyDataStructure();

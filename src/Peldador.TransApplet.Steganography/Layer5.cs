@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Peldador.TransApplet.Steganography;
 
 namespace Peldador.TransApplet.Steganography {
     class Layer5 {

@@ -451,7 +451,7 @@ namespace Peldador.TransApplet.Steganography
             if (bitArray.Length == 0)
                 return null;
 
-            char[] returnArr = new char[(int)(bitArray.Length / 16)];
+            char[] returnArr = new char[bitArray.Length / 16];
             int[] tempArr = new int[16];
             int start = 0;
             for (int arrCount = 0; arrCount < returnArr.Length; arrCount++)
@@ -473,7 +473,7 @@ namespace Peldador.TransApplet.Steganography
             if (bitArray.Length == 0)
                 return null;
 
-            char[] returnArr = new char[(int)(bitArray.Length / 16)];
+            char[] returnArr = new char[bitArray.Length / 16];
             int[] tempArr = new int[16];
             int start = 0;
             for (int arrCount = 0; arrCount < returnArr.Length; arrCount++)

@@ -1,5 +1,4 @@
 using System;
-using Peldador.TransApplet.Steganography;
 
 namespace Peldador.TransApplet.Steganography {
     class SteganographyEntryPointLayerData {

@@ -1,5 +1,3 @@
-using Peldador.TransApplet.Steganography;
-
 namespace Peldador.TransApplet.Steganography {
     class SteganographyEntryPointLayerLow : SteganographyEntryPointLayerData {
     }
